@@ -44,7 +44,7 @@ public class SceneBatchData : MonoBehaviour
 
     void Start () 
     {
-        SceneRefreshHelper.RefreshScene2(this.gameObject.scene, this);
+        SceneRefreshHelper.RefreshSceneObjects(this.gameObject.scene, this);
     }
 
     /// <summary>
@@ -57,7 +57,7 @@ public class SceneBatchData : MonoBehaviour
     }
 
     /// <summary>
-    /// Awake runs before Start, so RefreshScene with false is applied first and RefreshScene2
+    /// Awake runs before Start, so RefreshScene with false is applied first and RefreshSceneObjects
     /// follows once every object in the scene has awoken.
     /// </summary>
     void Awake()

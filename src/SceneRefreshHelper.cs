@@ -19,11 +19,11 @@ public static class SceneRefreshHelper
         RebuildLightmaps();
         if (refreshObjects)
         {
-            RefreshScene2(scene, data);
+            RefreshSceneObjects(scene, data);
         }
     }
 
-    public static void RefreshScene2(Scene scene, SceneBatchData data)
+    public static void RefreshSceneObjects(Scene scene, SceneBatchData data)
     {
         int offset = LoadedScenes.TakeWhile(loaded => loaded != data).Sum(loaded => loaded.NearLightmaps.Count);
         for (int i = 0; i < data.BatchRenderers.Count; i++)
@@ -51,7 +51,7 @@ public static class SceneRefreshHelper
         RebuildLightmaps();
         foreach (SceneBatchData loaded in LoadedScenes)
         {
-            RefreshScene2(loaded.gameObject.scene, loaded);
+            RefreshSceneObjects(loaded.gameObject.scene, loaded);
         }
     }
 
